@@ -126,8 +126,7 @@ public class UIManager : MonoBehaviour
 	
 	public void ShowFullAd()
 	{
-		bool isAdReady = Advertising.IsInterstitialAdReady();
-		if (isAdReady)
+		if (Advertising.IsInterstitialAdReady())
 			Advertising.ShowInterstitialAd();
 	}
 
